@@ -13,8 +13,8 @@ using UnityEngine.UI;
 
 public class Fight
 {
-    public GameObject[] cameras;
-    public FastControlsRenderer controls;
+    GameObject[] cameras;
+    FastControlsRenderer controls;
     public GameObject[] players;
     public GameObject[] opponents;
 
