@@ -196,7 +196,7 @@ public class controlador : MonoBehaviour {
 
         sncaido = false;
 
-        bmover = true;
+        bmover = false;
         tiempomover = 0;
 
         tiempogolpe2 = 0;
@@ -480,6 +480,13 @@ public class controlador : MonoBehaviour {
                         poderlanzado = false;
                     }
                 }
+                else if (tiempoa2 > 0)
+                {
+                    // A hit cut the attack short: its charge effect, timer and shot flag go too.
+                    Destroy(pspoder3);
+                    tiempoa2 = 0;
+                    poderlanzado = false;
+                }
 
                 if (ataque3)
                 {
@@ -493,8 +500,8 @@ public class controlador : MonoBehaviour {
                         ps2 = true;
                     }
 
-                    // Button A only needs more than 50 energy, so this 150 cost can push
-                    // game.poder below zero, e.g. 60 - 150 = -90.
+                    // Button A needs more than 150 energy, so this 150 cost keeps game.poder
+                    // above zero.
                     if (tiempoa3 > 1.4f && !ps3)
                     {
                         pespecial = true;
@@ -624,11 +631,11 @@ public class controlador : MonoBehaviour {
 
                 }
 
-                // The special needs more than 50 energy and no special already running on this
+                // The special needs more than 150 energy and no special already running on this
                 // fighter or on enemy, enemy2 or enemy3.
                 if (mButtonA.isDown)
                 {
-                    if (!ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && game.poder > 50 && !enemy.iespecial && !enemy2.iespecial && !enemy3.iespecial && !pespecial)
+                    if (!ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && game.poder > 150 && !enemy.iespecial && !enemy2.iespecial && !enemy3.iespecial && !pespecial)
                     {
                         
 
@@ -645,9 +652,9 @@ public class controlador : MonoBehaviour {
                         ataque3 = true;
                     }
 
-                    // Energy of exactly 50 gives no attack and no message, since both checks are
+                    // Energy of exactly 150 gives no attack and no message, since both checks are
                     // strict.
-                    if (game.poder < 50)
+                    if (game.poder < 150)
                     {
                         game.mensaje = "Low Energy for this Attack";
                     }
@@ -671,6 +678,7 @@ public class controlador : MonoBehaviour {
                     
 
                     psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                    bsespada = true;
                 }
 
                 if (mButtonF.isDown)
@@ -688,6 +696,7 @@ public class controlador : MonoBehaviour {
                         golpe = 4;
 
                         psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                        bsespada = true;
                         game.mensaje = string.Empty;
                     }
 

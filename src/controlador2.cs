@@ -133,7 +133,7 @@ public class controlador2 : MonoBehaviour {
 		ganado = false;
 		tiempocubrio = 0;
 		sncaido = false;
-		bmover = true;
+		bmover = false;
 		tiempomover = 0;
 		tiempogolpe2 = 0;
 		slah2 = false;
@@ -347,6 +347,11 @@ public class controlador2 : MonoBehaviour {
 						tiempoa2 = 0;
 						poderlanzado = false;
 					}
+				} else if (tiempoa2 > 0) {
+					// A hit cut the attack short: its charge effect, timer and shot flag go too.
+					Destroy (pspoder3);
+					tiempoa2 = 0;
+					poderlanzado = false;
 				}
 				if (ataque3) {
 					tiempoa3 += 1 * Time.deltaTime;
@@ -461,9 +466,8 @@ public class controlador2 : MonoBehaviour {
 					}
 				}
 				if (mButtonA.isDown) {
-					// The special needs more than 50 energy, yet it spends 150 at the 1.4 s stage.
-					// Energy can therefore go negative, because nothing here clamps it.
-					if (!ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && game.poder > 50 &&!enemy.iespecial && !enemy2.iespecial&&!enemy3.iespecial&&!pespecial) {
+					// The special needs more than 150 energy, as it spends 150 at the 1.4 s stage.
+					if (!ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && game.poder > 150 &&!enemy.iespecial && !enemy2.iespecial&&!enemy3.iespecial&&!pespecial) {
 						camera3.SetActive (true);
 						camara1.SetActive (false);
 						camara2.SetActive (false);
@@ -474,9 +478,9 @@ public class controlador2 : MonoBehaviour {
 						iespecial = true;
 						ataque3 = true;
 					}
-					// The low-energy warning uses "< 50", while the attack needs "> 50". At
-					// exactly 50 the attack is refused and no message is shown.
-					if (game.poder < 50) {
+					// The low-energy warning uses "< 150", while the attack needs "> 150". At
+					// exactly 150 the attack is refused and no message is shown.
+					if (game.poder < 150) {
 						game.mensaje = "Low Energy for this Attack";
 					}
 				}
@@ -494,6 +498,7 @@ public class controlador2 : MonoBehaviour {
 						game.mensaje = string.Empty;
 						golpe = 2;
 						psespada = Instantiate (sespada, new Vector3 (transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+						bsespada = true;
 					}
 				}
 				if (mButtonF.isDown) {
@@ -504,6 +509,7 @@ public class controlador2 : MonoBehaviour {
 						ataque2 = true;
 						golpe = 4;
 						psespada = Instantiate (sespada, new Vector3 (transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+						bsespada = true;
 						game.mensaje = string.Empty;
 					}
 					if (game.poder < 50) {

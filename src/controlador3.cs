@@ -142,7 +142,7 @@ public class controlador3 : MonoBehaviour
         ganado = false;
         tiempocubrio = 0f;
         sncaido = false;
-        bmover = true;
+        bmover = false;
         tiempomover = 0f;
         tiempogolpe2 = 0f;
         slah2 = false;
@@ -690,6 +690,13 @@ public class controlador3 : MonoBehaviour
                         poderlanzado = false;
                     }
                 }
+                else if (tiempoa2 > 0f)
+                {
+                    // A hit cut the attack short: its charge effect, timer and shot flag go too.
+                    Destroy(pspoder3);
+                    tiempoa2 = 0f;
+                    poderlanzado = false;
+                }
                 // Special attack timeline. At 0.1 s the charge effect spawns once, guarded by ps2.
                 // At 1.4 s pespecial is raised, 150 energy is spent and col.caida is set once,
                 // guarded by ps3. At 2.1 s the release effect spawns and the attack ends.
@@ -852,10 +859,10 @@ public class controlador3 : MonoBehaviour
                 }
                 if (mButtonA.isDown)
                 {
-                    // The special needs more than 50 energy, no special from the first three
+                    // The special needs more than 150 energy, no special from the first three
                     // enemies in progress, and pespecial lowered. It switches to camera3 for the
                     // cut-in.
-                    if (ataque == false && ataque2 == false && ataque3 == false && ataque4 == false && golpeado == false && caido == false && game.poder > 50 && enemy.iespecial == false && enemy2.iespecial == false && enemy3.iespecial == false && pespecial == false)
+                    if (ataque == false && ataque2 == false && ataque3 == false && ataque4 == false && golpeado == false && caido == false && game.poder > 150 && enemy.iespecial == false && enemy2.iespecial == false && enemy3.iespecial == false && pespecial == false)
                     {
                         camera3.SetActive(true);
                         camara1.SetActive(false);
@@ -870,9 +877,9 @@ public class controlador3 : MonoBehaviour
                         iespecial = true;
                         ataque3 = true;
                     }
-                    // The warning is shown only below 50. At exactly 50 the attack is refused with
+                    // The warning is shown only below 150. At exactly 150 the attack is refused with
                     // no message.
-                    if(game.poder < 50)
+                    if(game.poder < 150)
                     {
                         game.mensaje ="Low Energy for this Attack" ;
                     }
@@ -887,6 +894,7 @@ public class controlador3 : MonoBehaviour
                     game.mensaje = string.Empty;
                     golpe = 2;
                     psespada = (GameObject)(Instantiate(sespada, new Vector3(transform.position.x + 2f, transform.position.y, -10), sespada.transform.rotation));
+                    bsespada = true;
                 }
                 if (mButtonF.isDown)
                 {
@@ -898,6 +906,7 @@ public class controlador3 : MonoBehaviour
                         ataque2 = true;
                         golpe = 4;
                         psespada = (GameObject)(Instantiate(sespada, new Vector3(transform.position.x + 2f, transform.position.y, -10), sespada.transform.rotation));
+                        bsespada = true;
                         game.mensaje = string.Empty;
                     }
                     if (game.poder < 50)

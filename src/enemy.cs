@@ -241,6 +241,11 @@ public class enemy : MonoBehaviour
                     {
                         poder = poder + 50f;
                         barravida2.vida9 -= 50;
+                        if (poder > 256f)
+                        {
+                            barravida2.vida9 += poder - 256f;
+                            poder = 256f;
+                        }
                         tiempopoder = 0f;
                     }
                 }
@@ -284,9 +289,11 @@ public class enemy : MonoBehaviour
 
                         accion = Random.value;
 
-                        if (accion < 0.5) {
+                        if (accion < 0.5 && poder > 50f) {
                             anim.CrossFade ("frieza5.qc_skeleton|left_medium_attack1");
                             pspatada = Instantiate (spatada, new Vector3 (this.transform.position.x - 2, this.transform.position.y, -10), sespada.transform.rotation);
+                            Destroy(pspoder);
+                            tdpoder = 0f;
                             pspoder = Instantiate (spoder, new Vector3 (this.transform.position.x - 1, this.transform.position.y + 0.2f, -10), spoder.transform.rotation);
                             dpoder = true;
 
@@ -446,8 +453,8 @@ public class enemy : MonoBehaviour
                     else
                     {
                         // Outside the window: below 0.5 starts approaching, above 0.5 fires the
-                        // power attack, exactly 0.5 does nothing. Once odistancia is set, no power
-                        // attack is rolled until the window is reached.
+                        // power attack if poder > 50, exactly 0.5 does nothing. Once odistancia is
+                        // set, no power attack is rolled until the window is reached.
                         accion = Random.value;
 
                         if (accion < 0.5f && !odistancia)
@@ -456,10 +463,12 @@ public class enemy : MonoBehaviour
                             slah = false;
                         }
 
-                            if (accion > 0.5f && !odistancia)
+                            if (accion > 0.5f && !odistancia && poder > 50f)
                         {
                             anim.CrossFade("frieza5.qc_skeleton|left_medium_attack1");
                             pspatada = Instantiate(spatada, new Vector3(this.transform.position.x - 2, this.transform.position.y, -10f), sespada.transform.rotation);
+                            Destroy(pspoder);
+                            tdpoder = 0f;
                             pspoder = Instantiate(spoder, new Vector3(this.transform.position.x - 1, this.transform.position.y + 0.2f, -10f), spoder.transform.rotation);
                             dpoder = true;
 
@@ -502,6 +511,8 @@ public class enemy : MonoBehaviour
                     {
                         anim.CrossFade("frieza5.qc_skeleton|left_medium_attack1");
                         pspatada = Instantiate(spatada, new Vector3(this.transform.position.x - 2, this.transform.position.y, -10f), sespada.transform.rotation);
+                        Destroy(pspoder);
+                        tdpoder = 0f;
                         pspoder = Instantiate(spoder, new Vector3(this.transform.position.x - 1, this.transform.position.y + 0.2f, -10f), spoder.transform.rotation);
                         dpoder = true;
 
@@ -516,13 +527,14 @@ public class enemy : MonoBehaviour
                     // Requires poder > 150, but the 150 is only taken 1 s later when the beam
                     // spawns. Blocks the special while any player special or this enemy's own
                     // special is active.
-                    if (accion > 0.3f && accion < 0.5f && caido == false && controlador.iespecial == false && poder > 150f && pespecial == false && controlador2.iespecial == false)
+                    if (accion > 0.3f && accion < 0.5f && caido == false && controlador.iespecial == false && poder > 150f && pespecial == false && controlador2.iespecial == false && controlador3.iespecial == false)
                     {
                         
 
 
                         anim.CrossFade("frieza5.qc_skeleton|combo_1");
                         psespada = Instantiate(sespada, new Vector3(this.transform.position.x + 2, this.transform.position.y, -10.33f), sespada.transform.rotation);
+                        bsespada = true;
                         ataque4 = true;
 
                         // While iespecial is set, player punches and beams have no effect.

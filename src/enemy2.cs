@@ -208,12 +208,17 @@ public class enemy2 : MonoBehaviour
                     }
                 }
                 tiempopoder += 1 * Time.deltaTime;
-                // Energy refills by 50 every 5 seconds while below 256. For example, 156 becomes
-                // 206 after one tick.
+                // Energy refills by 50 every 5 seconds while below 256, up to 256. For example, 156
+                // becomes 206 after one tick.
                 if (tiempopoder > 5 && poder < 256)
                 {
                     poder += 50;
                     barravida2.vida9 -= 50;
+                    if (poder > 256)
+                    {
+                        barravida2.vida9 += poder - 256;
+                        poder = 256;
+                    }
                     tiempopoder = 0;
                 }
 
@@ -234,7 +239,8 @@ public class enemy2 : MonoBehaviour
                     controlador3.pespecial = false;
                 }
                 // bmover is set by a beam hit. The fighter is pushed 0.6 units per frame toward
-                // larger x while x < 43. After 2 seconds there is a 50% chance of a counter beam.
+                // larger x while x < 43. After 2 seconds there is a 50% chance of a counter beam, if
+                // energy is above 50.
                 if (bmover == true)
                 {
                     tiempomover += 1 * Time.deltaTime;
@@ -245,10 +251,12 @@ public class enemy2 : MonoBehaviour
                     if (tiempomover > 2)
                     {
                         accion = Random.value;
-                        if (accion < 0.5)
+                        if (accion < 0.5 && poder > 50)
                         {
                             anim.CrossFade("cell4.qc_skeleton|left_medium_attack1");
                             pspatada = Instantiate(spatada, new Vector3(transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
+                            Destroy(pspoder);
+                            tdpoder = 0;
                             pspoder = Instantiate(spoder, new Vector3(transform.position.x - 1, transform.position.y + 0.2f, -10), spoder.transform.rotation);
                             dpoder = true;
                             ataque2 = true;
@@ -285,7 +293,8 @@ public class enemy2 : MonoBehaviour
                 }
 
 
-                // The beam object spawned with dpoder is removed 5 seconds after it is fired.
+                // The beam object spawned with dpoder is removed 5 seconds after it is fired, or when
+                // the next beam fires.
                 if (dpoder == true)
                 {
 
@@ -384,18 +393,20 @@ public class enemy2 : MonoBehaviour
                     }
                     else
                     {
-                        // Out of range, a coin flip decides between approaching and firing a beam.
-                        // A roll of exactly 0.5 does neither this frame.
+                        // Out of range, a coin flip decides between approaching and firing a beam,
+                        // which needs more than 50 energy. A roll of exactly 0.5 does neither.
                         accion = Random.value;
                         if (accion < 0.5f && odistancia == false)
                         {
                             odistancia = true;
                             slah = false;
                         }
-                        if (accion > 0.5f && odistancia == false)
+                        if (accion > 0.5f && odistancia == false && poder > 50)
                         {
                             anim.CrossFade("cell4.qc_skeleton|left_medium_attack1");
                             pspatada = Instantiate(spatada, new Vector3(transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
+                            Destroy(pspoder);
+                            tdpoder = 0;
                             pspoder = Instantiate(spoder, new Vector3(transform.position.x - 1, transform.position.y + 0.2f, -10), spoder.transform.rotation);
                             dpoder = true;
                             ataque2 = true;
@@ -434,6 +445,8 @@ public class enemy2 : MonoBehaviour
                         {
                             anim.CrossFade("cell4.qc_skeleton|left_medium_attack1");
                             pspatada = Instantiate(spatada, new Vector3(transform.position.x - 2, transform.position.y, -10), sespada.transform.rotation);
+                            Destroy(pspoder);
+                            tdpoder = 0;
                             pspoder = Instantiate(spoder, new Vector3(transform.position.x - 1, transform.position.y + 0.2f, -10), spoder.transform.rotation);
                             dpoder = true;
                             ataque2 = true;
@@ -444,12 +457,13 @@ public class enemy2 : MonoBehaviour
                         }
 
                         // The special needs more than 150 energy and no special already under way
-                        // from this fighter or the first two controllers. The 150 is only charged
+                        // from this fighter or the three controllers. The 150 is only charged
                         // later, when the blast fires.
-                        if (accion > 0.3f && accion < 0.5f && caido == false  && controlador.iespecial == false && poder > 150 && pespecial == false && controlador2.iespecial==false)
+                        if (accion > 0.3f && accion < 0.5f && caido == false  && controlador.iespecial == false && poder > 150 && pespecial == false && controlador2.iespecial==false && controlador3.iespecial==false)
                         {
                             anim.CrossFade("cell4.qc_skeleton|combo_1");
                             psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10.33f), sespada.transform.rotation);
+                            bsespada = true;
                             ataque4 = true;
                             iespecial = true;
                             slah = false;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -26,6 +27,22 @@ public class FightTests
         }
     }
 
+    void BecomeForm(int form)
+    {
+        Charge(500 * form - 500);
+        fight.Play("ButtonW");
+        fight.Play("wait 100");
+    }
+
+    void KickTheOpponentDown()
+    {
+        for (int kick = 0; kick < 30; kick++)
+        {
+            fight.Play("hit enemy Bip01 R Foot_end");
+            fight.Play("wait 1");
+        }
+    }
+
     [Fact]
     public void ExampleFightPlaysEveryCommand()
     {
@@ -44,17 +61,19 @@ public class FightTests
     {
         fight.Play("wait 61");
         float x = X(player);
+        Assert.Equal(-10, x);
         fight.Play("der 5");
         Assert.Equal(x + 3, X(player), 3);
         fight.Play("izq 5");
         Assert.Equal(x, X(player), 3);
 
-        fight.Play("der 120");
-        Assert.Equal(1, X(fight.opponents[0]) - X(player), 3);
-        fight.Play("izq");
-        Assert.Equal(1.6f, X(fight.opponents[0]) - X(player), 3);
+        fight.Play("der 15");
+        float gap = X(fight.opponents[0]) - X(player);
+        Assert.InRange(gap, 0.9f, 1.5f);
+        fight.Play("izq 3");
+        Assert.Equal(gap + 1.8f, X(fight.opponents[0]) - X(player), 3);
         fight.Play("der 5");
-        Assert.Equal(1, X(fight.opponents[0]) - X(player), 3);
+        Assert.Equal(gap, X(fight.opponents[0]) - X(player), 3);
 
         fight.Play("izq 600");
         Assert.InRange(X(player), -260.6f, -260f);
@@ -67,10 +86,10 @@ public class FightTests
         fight.Play("ButtonB");
         Assert.Equal("goku.qc_skeleton|combo_1", Clip(player));
         float x = X(player);
-        fight.Play("der 40");
+        fight.Play("izq 40");
         Assert.Equal(x, X(player));
-        fight.Play("der 5");
-        Assert.True(X(player) > x);
+        fight.Play("izq 5");
+        Assert.True(X(player) < x);
     }
 
     [Fact]
@@ -121,6 +140,45 @@ public class FightTests
     }
 
     [Fact]
+    public void BeamCutShortByAHitFiresAgainOnTheNextPressInEveryForm()
+    {
+        for (int form = 1; form <= 3; form++)
+        {
+            BecomeForm(form);
+            fight.Play("ButtonF");
+            fight.Play("wait 35");
+            fight.Play("hit player mano1");
+            fight.Play("wait 30");
+
+            fight.Play("ButtonF");
+            fight.Play("wait 28");
+            Assert.Equal(206, game.poder);
+            Assert.Contains("made FireBeamMobile(Clone)", fight.Play("wait 4"));
+            Assert.Equal(156, game.poder);
+            fight.Play("wait 100");
+        }
+    }
+
+    [Fact]
+    public void SpecialNeedsMoreThanItsCostInEveryForm()
+    {
+        for (int form = 1; form <= 3; form++)
+        {
+            BecomeForm(form);
+            for (int beam = 0; beam < 10 && game.poder > 150; beam++)
+            {
+                fight.Play("ButtonF");
+                fight.Play("wait 125");
+            }
+            Assert.Equal(106, game.poder);
+            Assert.DoesNotContain("camera camara3", fight.Play("ButtonA 200"));
+            Assert.Equal("Low Energy for this Attack", game.mensaje);
+            fight.Play("wait 140");
+            Assert.Equal(106, game.poder);
+        }
+    }
+
+    [Fact]
     public void SpecialSpendsEnergyAndHurtsTheOpponentAtItsPeak()
     {
         Assert.Contains("camera camara3", fight.Play("ButtonA"));
@@ -160,15 +218,18 @@ public class FightTests
         Assert.Contains("made sevo(Clone)", fight.Play("ButtonW"));
         Assert.Equal(2, game.sayayin);
         Assert.Equal(x, controlador2.x);
-        fight.Play("wait 1");
+        fight.Play("wait 60");
         Assert.False(Fight.OnPlane(player));
         Assert.True(Fight.OnPlane(fight.players[1]));
+        Assert.Equal(x, X(fight.players[1]));
 
         Charge(1000);
+        x = X(fight.players[1]);
         fight.Play("ButtonW");
         Assert.Equal(3, game.sayayin);
-        fight.Play("wait 1");
+        fight.Play("wait 60");
         Assert.True(Fight.OnPlane(fight.players[2]));
+        Assert.Equal(x, X(fight.players[2]));
         Assert.Equal(game.xw, game3.xw);
     }
 
@@ -229,9 +290,7 @@ public class FightTests
     {
         for (int form = 1; form <= 3; form++)
         {
-            Charge(500 * form - 500);
-            fight.Play("ButtonW");
-            fight.Play("wait 100");
+            BecomeForm(form);
             Assert.Equal(form, game.sayayin);
 
             float lost = barravida2.vida2;
@@ -255,25 +314,80 @@ public class FightTests
     }
 
     [Fact]
+    public void OpponentsSpendOnlyTheEnergyTheyHaveAndKeepEachBeamTillTheNextOrFiveSeconds()
+    {
+        // Each round: a walk up to the opponent and a step back out of its range, a beam hit and
+        // the push back it starts, two hand hits to block; one frame a command, each frame checked.
+        string[] round = Enumerable.Repeat("der", 100).Concat(Enumerable.Repeat("izq", 30)).Append("hit enemy FireBeamMobile(Clone)").Concat(Enumerable.Repeat("wait 1", 130))
+            .Concat(new[] { "hit enemy Bip01 L Hand", "hit enemy Bip01 L Hand" }).Concat(Enumerable.Repeat("wait 1", 20)).ToArray();
+        string[] beamNames = { "RedPlasmaGunMobile(Clone)", "ElectricBeam(Clone)" };
+        float spentBefore = 0;
+        for (int enemigo = 1; enemigo <= 2; enemigo++)
+        {
+            var beams = new List<(GameObject beam, int frame)>();
+            for (int frame = 0; frame < round.Length * 14; frame++)
+            {
+                fight.Play(round[frame % round.Length]);
+                beams.AddRange(UnityEngine.Object.copies.Where(copy => copy.name == beamNames[enemigo - 1]).Select(beam => (beam, frame)));
+
+                Assert.InRange(barravida2.vida9 - spentBefore, 0, 256);
+                Assert.All(beams.SkipLast(1), older => Assert.False(older.beam.activeSelf));
+                if (beams.Count > 0 && frame - beams.Last().frame < 290)
+                {
+                    Assert.True(beams.Last().beam.activeSelf);
+                }
+            }
+            Assert.True(beams.Count > 1);
+
+            KickTheOpponentDown();
+            spentBefore = barravida2.vida9;
+            fight.Play("wait 122");
+        }
+        Assert.Equal(3, game.enemigo);
+    }
+
+    [Fact]
     public void OpponentBlocksAHandHitForFiveEnergyOrTakesIt()
     {
-        int blocked = 0;
-        for (int hit = 0; hit < 10; hit++)
+        float full = 0;
+        for (int enemigo = 1; enemigo <= 2; enemigo++)
         {
-            float lost = barravida2.vida2, spent = barravida2.vida9;
-            fight.Play("hit enemy Bip01 L Hand");
-            if (barravida2.vida2 == lost)
+            // Kicked every second, the opponent makes no move and keeps its full energy for over
+            // five seconds; the next block is then refilled at once, up to full.
+            for (int kick = 0; kick < 6; kick++)
             {
-                Assert.Equal(spent + 5, barravida2.vida9);
-                blocked++;
+                fight.Play("hit enemy Bip01 R Foot_end");
+                fight.Play("wait 61");
             }
-            else
+            Assert.Equal(full, barravida2.vida9);
+            while (barravida2.vida9 == full)
             {
-                Assert.Equal((lost + 2, spent), (barravida2.vida2, barravida2.vida9));
+                fight.Play("hit enemy Bip01 L Hand");
             }
-            fight.Play("wait 100");
+            fight.Play("wait 1");
+            Assert.Equal(full, barravida2.vida9);
+
+            int blocked = 0;
+            for (int hit = 0; hit < 10; hit++)
+            {
+                float lost = barravida2.vida2, spent = barravida2.vida9;
+                fight.Play("hit enemy Bip01 L Hand");
+                if (barravida2.vida2 == lost)
+                {
+                    Assert.Equal(spent + 5, barravida2.vida9);
+                    blocked++;
+                }
+                else
+                {
+                    Assert.Equal((lost + 2, spent), (barravida2.vida2, barravida2.vida9));
+                }
+                fight.Play("wait 100");
+            }
+            Assert.InRange(blocked, 1, 9);
+            KickTheOpponentDown();
+            full = barravida2.vida9;
+            fight.Play("wait 122");
         }
-        Assert.InRange(blocked, 1, 9);
     }
 
     [Fact]
@@ -281,11 +395,7 @@ public class FightTests
     {
         for (int enemigo = 1; enemigo <= 2; enemigo++)
         {
-            for (int kick = 0; kick < 30; kick++)
-            {
-                fight.Play("hit enemy Bip01 R Foot_end");
-                fight.Play("wait 1");
-            }
+            KickTheOpponentDown();
             fight.Play("wait 121");
             Assert.Equal(enemigo + 1, game.enemigo);
             Assert.Equal(enemigo == 1 ? 6 : 8, SceneManager.requested);
