@@ -43,6 +43,18 @@ public class FightTests
         }
     }
 
+    /// <summary>
+    /// Kicks the opponent down and lets the next one come in. Gives the bar's spent count at which
+    /// the newcomer is full, read once the defeated one has stopped spending.
+    /// </summary>
+    float HandOverToTheNextOpponent()
+    {
+        KickTheOpponentDown();
+        float spent = barravida2.vida9;
+        fight.Play("wait 122");
+        return spent;
+    }
+
     [Fact]
     public void ExampleFightPlaysEveryCommand()
     {
@@ -317,31 +329,28 @@ public class FightTests
     public void OpponentsSpendOnlyTheEnergyTheyHaveAndKeepEachBeamTillTheNextOrFiveSeconds()
     {
         // Each round: a walk up to the opponent and a step back out of its range, a beam hit and
-        // the push back it starts, two hand hits to block; one frame a command, each frame checked.
+        // the push back it starts, two hand hits to block; one command a step, each step checked.
         string[] round = Enumerable.Repeat("der", 100).Concat(Enumerable.Repeat("izq", 30)).Append("hit enemy FireBeamMobile(Clone)").Concat(Enumerable.Repeat("wait 1", 130))
             .Concat(new[] { "hit enemy Bip01 L Hand", "hit enemy Bip01 L Hand" }).Concat(Enumerable.Repeat("wait 1", 20)).ToArray();
         string[] beamNames = { "RedPlasmaGunMobile(Clone)", "ElectricBeam(Clone)" };
         float spentBefore = 0;
         for (int enemigo = 1; enemigo <= 2; enemigo++)
         {
-            var beams = new List<(GameObject beam, int frame)>();
-            for (int frame = 0; frame < round.Length * 14; frame++)
+            var beams = new List<(GameObject beam, int step)>();
+            for (int step = 0; step < round.Length * 14; step++)
             {
-                fight.Play(round[frame % round.Length]);
-                beams.AddRange(UnityEngine.Object.copies.Where(copy => copy.name == beamNames[enemigo - 1]).Select(beam => (beam, frame)));
+                fight.Play(round[step % round.Length]);
+                beams.AddRange(UnityEngine.Object.copies.Where(copy => copy.name == beamNames[enemigo - 1]).Select(beam => (beam, step)));
 
                 Assert.InRange(barravida2.vida9 - spentBefore, 0, 256);
                 Assert.All(beams.SkipLast(1), older => Assert.False(older.beam.activeSelf));
-                if (beams.Count > 0 && frame - beams.Last().frame < 290)
+                if (beams.Count > 0 && step - beams.Last().step < 290)
                 {
                     Assert.True(beams.Last().beam.activeSelf);
                 }
             }
             Assert.True(beams.Count > 1);
-
-            KickTheOpponentDown();
-            spentBefore = barravida2.vida9;
-            fight.Play("wait 122");
+            spentBefore = HandOverToTheNextOpponent();
         }
         Assert.Equal(3, game.enemigo);
     }
@@ -384,9 +393,7 @@ public class FightTests
                 fight.Play("wait 100");
             }
             Assert.InRange(blocked, 1, 9);
-            KickTheOpponentDown();
-            full = barravida2.vida9;
-            fight.Play("wait 122");
+            full = HandOverToTheNextOpponent();
         }
     }
 
