@@ -303,7 +303,7 @@ public class controlador : MonoBehaviour {
                     if (tiempogolpe2 >.2f && !sl2)
                     {
                         // Placed 2 units up with sla's rotation, not sla2's.
-                        psla2 = (GameObject)Instantiate(sla2, new Vector3(transform.position.x , transform.position.y+2, -10), sla.transform.rotation);
+                        psla2 = Instantiate(sla2, new Vector3(transform.position.x , transform.position.y+2, -10), sla.transform.rotation);
                         sl = true;
                     }
 
@@ -323,7 +323,7 @@ public class controlador : MonoBehaviour {
                     // the timer passes 1 second and clears both flags.
                     if (tiempogolpe > .2f && !sl)
                     {
-                         psla = (GameObject)Instantiate(sla, new Vector3(transform.position.x + 0.5f, transform.position.y + 1, -10.5f), sla.transform.rotation);
+                         psla = Instantiate(sla, new Vector3(transform.position.x + 0.5f, transform.position.y + 1, -10.5f), sla.transform.rotation);
                         sl = true;
                     }
 
@@ -422,7 +422,7 @@ public class controlador : MonoBehaviour {
                     // The knockdown effect spawns once at 1.2 seconds; sncaido keeps it to one.
                     if (tiempocaido > 1.2f && !sncaido)
                     {
-                        pcaido = (GameObject)Instantiate(scaido, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                        pcaido = Instantiate(scaido, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
                         sncaido = true;
                     }
 
@@ -463,7 +463,7 @@ public class controlador : MonoBehaviour {
                     // and the bar; poderlanzado keeps it to one shot per press.
                     if (tiempoa2 > .5f && !poderlanzado)
                     {
-                        pspoder = (GameObject)Instantiate(spoder, new Vector3(transform.position.x + 1, transform.position.y + 0.2f, -10), spoder.transform.rotation);
+                        pspoder = Instantiate(spoder, new Vector3(transform.position.x + 1, transform.position.y + 0.2f, -10), spoder.transform.rotation);
                         bpspatada = true;
                         game.poder = game.poder - 50;
                         barravida2.vida3 = barravida2.vida3 - 50;
@@ -496,7 +496,7 @@ public class controlador : MonoBehaviour {
                     // raised at 1.4, finishing effect and unlock at 2.1.
                     if (tiempoa3 > .1f && !ps2)
                     {
-                        pspoder2 = (GameObject)Instantiate(spoder2, new Vector3(transform.position.x+2.5f, transform.position.y + 3.5f, -10), spoder3.transform.rotation);
+                        pspoder2 = Instantiate(spoder2, new Vector3(transform.position.x+2.5f, transform.position.y + 3.5f, -10), spoder3.transform.rotation);
                         ps2 = true;
                     }
 
@@ -513,7 +513,7 @@ public class controlador : MonoBehaviour {
 
                     if (tiempoa3 > 2.1)
                     {
-                        pspoder4 = (GameObject)Instantiate(spoder4, new Vector3(transform.position.x+2.5f, transform.position.y, -10), spoder3.transform.rotation);
+                        pspoder4 = Instantiate(spoder4, new Vector3(transform.position.x+2.5f, transform.position.y, -10), spoder3.transform.rotation);
                         ataque3 = false;
                         tiempoa3 = 0;
                         ps2 = false;
@@ -610,7 +610,7 @@ public class controlador : MonoBehaviour {
                     if (!ki)
                     {
                         ki = true;
-                        pecubriendo = (GameObject)Instantiate(ecubriendo, new Vector3(transform.position.x, transform.position.y - 2, -10), ecubriendo.transform.rotation);
+                        pecubriendo = Instantiate(ecubriendo, new Vector3(transform.position.x, transform.position.y - 2, -10), ecubriendo.transform.rotation);
                     }
 
                     if (game.poder < 256)
@@ -647,7 +647,7 @@ public class controlador : MonoBehaviour {
                         anim["goku.qc_skeleton|ref_charge_spiritbomb"].speed=3;
                         anim.CrossFade("goku.qc_skeleton|ref_charge_spiritbomb");
                         game.mensaje = string.Empty;
-                        pspatada = (GameObject)Instantiate(spuño, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                        pspatada = Instantiate(spuño, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
                         iespecial = true;
                         ataque3 = true;
                     }
@@ -664,7 +664,7 @@ public class controlador : MonoBehaviour {
                 // away, and the next frame takes the z = -300 branch.
                 if(mButtonW.isDown && game.ki>500)
                 {
-                    pevo = (GameObject)Instantiate(sevo, new Vector3(transform.position.x, transform.position.y - 1, -10), sevo.transform.rotation);
+                    pevo = Instantiate(sevo, new Vector3(transform.position.x, transform.position.y - 1, -10), sevo.transform.rotation);
                     game.xw = transform.position.x;
                     game.sayayin = 2;
                 }
@@ -677,7 +677,7 @@ public class controlador : MonoBehaviour {
                     golpe = 2;
                     
 
-                    psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                    psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
                     bsespada = true;
                 }
 
@@ -689,13 +689,13 @@ public class controlador : MonoBehaviour {
                         // seconds.
                         anim["goku.qc_skeleton|ref_charge_kamehameha"].speed=6;
                         anim.CrossFade("goku.qc_skeleton|ref_charge_kamehameha");
-                        pspoder3 = (GameObject)Instantiate(spoder3, new Vector3(transform.position.x, transform.position.y + 0.2f, -10), spoder.transform.rotation);
+                        pspoder3 = Instantiate(spoder3, new Vector3(transform.position.x, transform.position.y + 0.2f, -10), spoder.transform.rotation);
                                                 
 
                         ataque2 = true;
                         golpe = 4;
 
-                        psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                        psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
                         bsespada = true;
                         game.mensaje = string.Empty;
                     }
@@ -766,7 +766,7 @@ public class controlador : MonoBehaviour {
             anim.CrossFade("goku.qc_skeleton|combo_1_hit");
             golpeado = true;
 
-            pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+            pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 
             if ( game.enemigo ==1)
             {
@@ -817,7 +817,7 @@ public class controlador : MonoBehaviour {
             anim.CrossFade("goku.qc_skeleton|combo_1_hit");
             golpeado = true;
 
-            pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+            pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 
             if (game.enemigo == 1)
             {
@@ -869,7 +869,7 @@ public class controlador : MonoBehaviour {
             anim.CrossFade("goku.qc_skeleton|combo_1_hit");
             golpeado = true;
 
-            pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+            pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
 
             if (game.enemigo == 1)
             {

@@ -191,7 +191,7 @@ public class controlador3 : MonoBehaviour
             caido = false;
             anim.CrossFade("wze.Goku-Fukkatsu.FDSS.qc_skeleton|combo_1_hit");
             golpeado = true;
-            this.pSangrepokita = (GameObject)(Instantiate(this.Sangrepokita, new Vector3(this.transform.position.x, this.transform.position.y + 1f, -10), Sangrepokita.transform.rotation));
+            this.pSangrepokita = Instantiate(this.Sangrepokita, new Vector3(this.transform.position.x, this.transform.position.y + 1f, -10), Sangrepokita.transform.rotation);
             // Damage depends on game.enemigo. Any value outside 1 to 6 still plays the hit
             // reaction but removes no health.
             if (game.enemigo == 1)
@@ -237,7 +237,7 @@ public class controlador3 : MonoBehaviour
             caido = false;
             anim.CrossFade("wze.Goku-Fukkatsu.FDSS.qc_skeleton|combo_1_hit");
             golpeado = true;
-            this.pSangrepokita = (GameObject)(Instantiate(this.Sangrepokita, new Vector3(this.transform.position.x, this.transform.position.y + 1f, -10), Sangrepokita.transform.rotation));
+            this.pSangrepokita = Instantiate(this.Sangrepokita, new Vector3(this.transform.position.x, this.transform.position.y + 1f, -10), Sangrepokita.transform.rotation);
             if (game.enemigo == 1)
             {
                 game.vida -= 2;
@@ -279,7 +279,7 @@ public class controlador3 : MonoBehaviour
             caido = false;
             anim.CrossFade("wze.Goku-Fukkatsu.FDSS.qc_skeleton|combo_1_hit");
             golpeado = true;
-            this.pSangrepokita = (GameObject)(Instantiate(this.Sangrepokita, new Vector3(this.transform.position.x, this.transform.position.y + 1f, -10), Sangrepokita.transform.rotation));
+            this.pSangrepokita = Instantiate(this.Sangrepokita, new Vector3(this.transform.position.x, this.transform.position.y + 1f, -10), Sangrepokita.transform.rotation);
             if (game.enemigo == 1)
             {
                 game.vida -= 5;
@@ -520,7 +520,7 @@ public class controlador3 : MonoBehaviour
 
                     if (tiempogolpe2 > .2f && sl2 == false)
                     {
-                        this.psla2 = (GameObject)(Instantiate(this.sla2, new Vector3(this.transform.position.x, this.transform.position.y + 2f, -10f), sla.transform.rotation));
+                        this.psla2 = Instantiate(this.sla2, new Vector3(this.transform.position.x, this.transform.position.y + 2f, -10f), sla.transform.rotation);
                         sl = true;
                     }
                     if (tiempogolpe2 > 1f)
@@ -536,7 +536,7 @@ public class controlador3 : MonoBehaviour
 
                     if (tiempogolpe > .2f && sl == false)
                     {
-                        this.psla = (GameObject)(Instantiate(this.sla, new Vector3(this.transform.position.x + .5f, this.transform.position.y + 1f, -10.5f), sla.transform.rotation));
+                        this.psla = Instantiate(this.sla, new Vector3(this.transform.position.x + .5f, this.transform.position.y + 1f, -10.5f), sla.transform.rotation);
                         sl = true;
                     }
                     if (tiempogolpe > 1f)
@@ -632,7 +632,7 @@ public class controlador3 : MonoBehaviour
                     if (tiempocaido > 1.2f && sncaido == false)
                     {
 
-                        this.pcaido = (GameObject)(Instantiate(this.scaido, new Vector3(this.transform.position.x + 2f, this.transform.position.y, -10f), sespada.transform.rotation));
+                        this.pcaido = Instantiate(this.scaido, new Vector3(this.transform.position.x + 2f, this.transform.position.y, -10f), sespada.transform.rotation);
                         sncaido = true;
 
                     }
@@ -673,7 +673,7 @@ public class controlador3 : MonoBehaviour
 
                     if (tiempoa2 > .5f && poderlanzado == false)
                     {
-                        this.pspoder = (GameObject)(Instantiate(this.spoder, new Vector3(this.transform.position.x + 1f, this.transform.position.y + .2f, -10), spoder.transform.rotation));
+                        this.pspoder = Instantiate(this.spoder, new Vector3(this.transform.position.x + 1f, this.transform.position.y + .2f, -10), spoder.transform.rotation);
                         // Reuses the kick sound timer, so pspatada is destroyed one second later.
                         bpspatada = true;
                         game.poder -= 50;
@@ -706,7 +706,7 @@ public class controlador3 : MonoBehaviour
 
                     if (tiempoa3 > .1f && ps2 == false)
                     {
-                        this.pspoder2 = (GameObject)(Instantiate(this.spoder2, new Vector3(this.transform.position.x + 2.5f, this.transform.position.y + 3.5f, -10), spoder3.transform.rotation));
+                        this.pspoder2 = Instantiate(this.spoder2, new Vector3(this.transform.position.x + 2.5f, this.transform.position.y + 3.5f, -10), spoder3.transform.rotation);
 
 
                         ps2 = true;
@@ -724,7 +724,7 @@ public class controlador3 : MonoBehaviour
                     }
                     if (tiempoa3 > 2.1f)
                     {
-                        this.pspoder4 = (GameObject)(Instantiate(this.spoder4, new Vector3(this.transform.position.x + 2.5f, this.transform.position.y, -10), spoder3.transform.rotation));
+                        this.pspoder4 = Instantiate(this.spoder4, new Vector3(this.transform.position.x + 2.5f, this.transform.position.y, -10), spoder3.transform.rotation);
                         ataque3 = false;
                         tiempoa3 = 0f;
                         ps2 = false;
@@ -836,7 +836,7 @@ public class controlador3 : MonoBehaviour
                     if (ki == false)
                     {
                         ki = true;
-                        this.pecubriendo = (GameObject)(Instantiate(this.ecubriendo, new Vector3(this.transform.position.x, this.transform.position.y - 2f, -10), ecubriendo.transform.rotation));
+                        this.pecubriendo = Instantiate(this.ecubriendo, new Vector3(this.transform.position.x, this.transform.position.y - 2f, -10), ecubriendo.transform.rotation);
                     }
                     // Energy is capped at 256 and rises by 1 per frame while held. At 60 fps,
                     // filling from 0 takes about 4.3 s.
@@ -873,7 +873,7 @@ public class controlador3 : MonoBehaviour
                         anim.CrossFade("wze.Goku-Fukkatsu.FDSS.qc_skeleton|ref_charge_spiritbomb");
                         game.mensaje = string.Empty;
 
-                        pspatada = (GameObject)(Instantiate(spuño, new Vector3(transform.position.x + 2f, transform.position.y, -10), sespada.transform.rotation));
+                        pspatada = Instantiate(spuño, new Vector3(transform.position.x + 2f, transform.position.y, -10), sespada.transform.rotation);
                         iespecial = true;
                         ataque3 = true;
                     }
@@ -893,7 +893,7 @@ public class controlador3 : MonoBehaviour
 
                     game.mensaje = string.Empty;
                     golpe = 2;
-                    psespada = (GameObject)(Instantiate(sespada, new Vector3(transform.position.x + 2f, transform.position.y, -10), sespada.transform.rotation));
+                    psespada = Instantiate(sespada, new Vector3(transform.position.x + 2f, transform.position.y, -10), sespada.transform.rotation);
                     bsespada = true;
                 }
                 if (mButtonF.isDown)
@@ -902,10 +902,10 @@ public class controlador3 : MonoBehaviour
                     {
                         anim["wze.Goku-Fukkatsu.FDSS.qc_skeleton|ref_charge_kamehameha"].speed = 6f;
                         anim.CrossFade("wze.Goku-Fukkatsu.FDSS.qc_skeleton|ref_charge_kamehameha");
-                        this.pspoder3 = (GameObject)(Instantiate(this.spoder3, new Vector3(this.transform.position.x, this.transform.position.y + .2f, -10), spoder.transform.rotation));
+                        this.pspoder3 = Instantiate(this.spoder3, new Vector3(this.transform.position.x, this.transform.position.y + .2f, -10), spoder.transform.rotation);
                         ataque2 = true;
                         golpe = 4;
-                        psespada = (GameObject)(Instantiate(sespada, new Vector3(transform.position.x + 2f, transform.position.y, -10), sespada.transform.rotation));
+                        psespada = Instantiate(sespada, new Vector3(transform.position.x + 2f, transform.position.y, -10), sespada.transform.rotation);
                         bsespada = true;
                         game.mensaje = string.Empty;
                     }
