@@ -97,8 +97,8 @@ public class controlador : MonoBehaviour {
     float tiempopoder;
     float tiempoperder;
     /// <summary>
-    /// Raised for one timed window of the ataque3 special; reset only in Start, so once raised it
-    /// stays true and blocks later button A specials.
+    /// Raised 1.4 seconds into the ataque3 special; the live opponent lowers it as it takes the
+    /// hit, and while it is up button A specials are refused.
     /// </summary>
     public static bool pespecial;
 

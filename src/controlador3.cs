@@ -713,8 +713,8 @@ public class controlador3 : MonoBehaviour
                     }
                     if (tiempoa3 > 1.4f && ps3 == false)
                     {
-                        // The A-button special is refused while pespecial is true. This method
-                        // only raises it; Start is the only place here that lowers it.
+                        // The A-button special is refused while pespecial is true. The live
+                        // opponent lowers it as it takes the hit.
                         pespecial = true;
                         game.poder -= 150;
                         barravida2.vida3 -= 150;

@@ -537,7 +537,7 @@ public class enemy : MonoBehaviour
                         bsespada = true;
                         ataque4 = true;
 
-                        // While iespecial is set, player punches and beams have no effect.
+                        // While iespecial is set, right-hand punches and beams have no effect.
                         iespecial = true;
 
                         slah = false;
